@@ -1,0 +1,13 @@
+using System;
+
+namespace SelbeBex.BigData
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Common.Serialize.UnSerailzable(@"root\Page.1");
+            Console.ReadKey();
+        }
+    }
+}

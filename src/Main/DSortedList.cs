@@ -9,6 +9,8 @@ namespace SelbeBex.BigData
     [Serializable]
     public partial class DSortedList : List<double>
     {
+        private const double EPSILON = 1e-9;
+
         public new void Add(double item)
         {
             int idx = BinarySearch(item);

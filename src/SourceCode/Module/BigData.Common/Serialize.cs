@@ -1,0 +1,16 @@
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace SelbeBex.BigData.Common
+{
+    public static class Serialize
+    {
+        public static object UnSerailzable(string path)
+        {
+            using (FileStream stream = File.OpenRead(path))
+            {
+                return new BinaryFormatter().Deserialize(stream);
+            }
+        }
+    }
+}

@@ -21,6 +21,7 @@ namespace SelbeBex.BigData
                 if (-1 < idx && Math.Abs(base[idx].Integer() - item.Integer()) < EPSILON)
                 {
                     base[idx] += (item - item.Integer()) * 10;
+                    Sort();
                 }
                 else
                 {

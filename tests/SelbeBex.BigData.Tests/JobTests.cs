@@ -25,6 +25,8 @@ namespace SelbeBex.BigData.Tests
             AssertHolds(new double[] { 2.5, 3.2, 7 }, list);
             list.Modify(4.0, 0);
             AssertHolds(new double[] { 3.2, 4, 7 }, list);
+            list.Add(3.2);
+            AssertHolds(new double[] { 4, 5.2, 7 }, list);
         }
 
         [Fact]
@@ -34,6 +36,8 @@ namespace SelbeBex.BigData.Tests
             AssertHolds(new double[] { 2.5, 3.2, 7 }, list);
             list.Modify(4.0, 0);
             AssertHolds(new double[] { 3.2, 4, 7 }, list);
+            list.Add(3.2);
+            AssertHolds(new double[] { 4, 5.2, 7 }, list);
         }
 
         [Fact]

@@ -25,6 +25,7 @@ namespace SelbeBex.BigData
                 {
 
                     base[newindex] += (item - SelbeBex.Common.Function.Integer(item)) * 10;
+                    this.Sort();
                 }
                 else
                 {

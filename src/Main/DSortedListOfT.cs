@@ -10,8 +10,7 @@ namespace SelbeBex.BigData
         {
             foreach (var item in collection)
             {
-                double NewItem = (double)item;
-                this.Add(NewItem);
+                this.Add(item);
             }
         }
         public DSortedList() { }

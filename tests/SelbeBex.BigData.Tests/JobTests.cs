@@ -41,14 +41,14 @@ namespace SelbeBex.BigData.Tests
         }
 
         [Fact]
-        public void UnSerailzableLoadsAStoredDSortedList()
+        public void DeserializeLoadsAStoredDSortedList()
         {
             string path = Path.GetTempFileName();
             using (FileStream stream = File.Create(path))
             {
                 new BinaryFormatter().Serialize(stream, new DSortedList(new double[] { 1.5, 3.2 }));
             }
-            DSortedList loaded = Assert.IsType<DSortedList>(Serialize.UnSerailzable(path));
+            DSortedList loaded = Assert.IsType<DSortedList>(Serialize.Deserialize(path));
             File.Delete(path);
             AssertHolds(new double[] { 1.5, 3.2 }, loaded);
         }

@@ -5,7 +5,7 @@ namespace SelbeBex.BigData.Common
 {
     public static class Serialize
     {
-        public static object UnSerailzable(string path)
+        public static object Deserialize(string path)
         {
             using (FileStream stream = File.OpenRead(path))
             {

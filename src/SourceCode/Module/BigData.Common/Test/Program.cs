@@ -6,7 +6,7 @@ namespace SelbeBex.BigData
     {
         static void Main(string[] args)
         {
-            Common.Serialize.UnSerailzable(@"root/Page.1");
+            Common.Serialize.Deserialize(@"root/Page.1");
             Console.ReadKey();
         }
     }

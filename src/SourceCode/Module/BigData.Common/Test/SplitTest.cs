@@ -12,13 +12,13 @@ namespace SelbeBex.BigData
 
         public static void Load()
         {
-            string[] s = System.IO.File.ReadAllLines("dictionary.txt");
-            foreach (string str in s)
+            string[] lines = System.IO.File.ReadAllLines("dictionary.txt");
+            foreach (string line in lines)
             {
                 try
                 {
-                    string[] p = str.Split('\t');
-                    table.Add(p[0], "");
+                    string[] fields = line.Split('\t');
+                    table.Add(fields[0], "");
                 }
                 catch
                 {
@@ -30,14 +30,13 @@ namespace SelbeBex.BigData
         public static void Split(string text)
         {
             Result = "";
-            String[] list = text.Split(' ');
-            foreach (String str in list)
+            String[] tokens = text.Split(' ');
+            foreach (String token in tokens)
             {
-                char[] cc = str.ToArray();
                 String tmp = "";
-                for (int i = 0; i < cc.Length; i++)
+                for (int i = 0; i < token.Length; i++)
                 {
-                    tmp += cc[i];
+                    tmp += token[i];
                     if (table.ContainsKey(tmp))
                     {
                         Result += tmp + "/";
